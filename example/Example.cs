@@ -1,0 +1,19 @@
+#:project ../src/SolnoTia.csproj
+#nullable disable
+using Verse;
+
+SolnoTia.HediffDefOf.Psychic_silence = new HediffDef { defName = "Psychic_silence" };
+var building = (Building)Activator.CreateInstance(Type.GetType("SolnoTia.SolnoTia_building, SolnoTia"));
+var on = args.FirstOrDefault() != "off";
+building.comps.Add(new CompPowerTrader { PowerOn = on });
+var map = new Map();
+building.SpawnSetup(map, false);
+foreach (var xz in args.Skip(on ? 0 : 1).Select(arg => arg.Split(',').Select(int.Parse).ToArray()))
+{
+    new Pawn { def = new ThingDef { race = new RaceProperties { Humanlike = true } }, Faction = Faction.OfPlayer, Position = new IntVec3 { x = xz[0], z = xz[1] } }.SpawnSetup(map, false);
+}
+building.TickRare();
+foreach (var pawn in map.listerThings.AllThings.OfType<Pawn>())
+{
+    Console.WriteLine($"{pawn.Position.x},{pawn.Position.z}:{string.Concat(pawn.health.Select(hediff => $" {hediff.def.defName} {hediff.Severity}"))}");
+}
