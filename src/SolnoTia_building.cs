@@ -26,8 +26,6 @@ namespace SolnoTia
         public override void TickRare()
         {
             base.TickRare();
-            // TickRare runs every 250 ticks, so the condition is reapplied at that rate while
-            // powered.
             if (powerComp.PowerOn)
             {
                 // Scans every thing on the map, not only pawns, each rare tick.
@@ -37,7 +35,7 @@ namespace SolnoTia
                     {
                         if (Position.InHorDistOf(ii.Position, 20f))
                         {
-                            if (ii.Faction == Faction.OfPlayer) //プレイヤーの所有物に限定する。
+                            if (ii.Faction == Faction.OfPlayer && !((Pawn)ii).health.hediffSet.HasHediff(HediffDefOf.Psychic_silence)) //プレイヤーの所有物に限定する。
                             {
                                 Hediff hediff_new = HediffMaker.MakeHediff(HediffDefOf.Psychic_silence, (Pawn)ii);
                                 // Low severity gives only a light effect.

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 
 namespace RimWorld
 {
-    public class DefOf : System.Attribute
-    {
-    }
+    public class DefOf : System.Attribute { }
 }
 namespace Verse.Sound
 {
@@ -77,7 +75,9 @@ namespace Verse
     }
     public class PawnHealth : List<Hediff>
     {
+        public PawnHealth hediffSet => this;
         public void AddHediff(Hediff hediff, params object[] rest) => Add(hediff);
+        public bool HasHediff(HediffDef def) => Exists(hediff => hediff.def == def);
     }
     public class Pawn : Thing
     {
