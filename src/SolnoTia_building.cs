@@ -29,7 +29,7 @@ namespace SolnoTia
             if (powerComp.PowerOn)
             {
                 // Scans every thing on the map, not only pawns, each rare tick.
-                foreach (var ii in Map.listerThings.AllThings.FindAll(delegate (Thing x) { Pawn p = x as Pawn; return p != null; }))
+                foreach (var ii in Map.listerThings.AllThings.FindAll(delegate (Thing x) { return x is Pawn; }))
                 {
                     if (ii.def.race.Humanlike) //Massオブジェが気絶される可能性を回避するための条件。
                     {
